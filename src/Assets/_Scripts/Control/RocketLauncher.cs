@@ -1,0 +1,11 @@
+using UnityEngine;
+
+namespace DragonRescue3D
+{
+    public enum RocketState
+    {
+        Dormant,
+        Positioning,
+        Firing,
+    }
+}
