@@ -76,8 +76,7 @@ public class ScoreManager : MonoBehaviour
             levelRecords.Add(new LevelRecord(1.ToString(), 0.ToString(), 0.ToString(), 0.ToString(), 1.ToString()));
             for (int i = 2; i <= i_NoLevel; ++i)
             {
-                LevelRecord level = new LevelRecord(i.ToString());
-                levelRecords.Add(level);
+                levelRecords.Add(new LevelRecord(i.ToString()));
             }
             Save();
         }
@@ -124,8 +123,7 @@ public class ScoreManager : MonoBehaviour
 
     public void Sort()
     {
-        var sorted = levelRecords.OrderBy(t => t.i_Level);
-        levelRecords = sorted.ToList();
+        levelRecords = levelRecords.OrderBy(t => t.i_Level).ToList();
 
         
     }
