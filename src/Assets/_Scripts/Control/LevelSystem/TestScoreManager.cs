@@ -6,9 +6,9 @@ public class TestScoreManager : MonoBehaviour
     void Start()
     {
         var list = ScoreManager.Instance.GetList();
-        foreach(var i in list)
+        foreach(var record in list)
         {
-            Debug.Log(i.i_Level +"_"+i.i_Star +"_"+i.i_HightScore +"_"+ i.i_Target +"_"+ i.i_Unlock);
+            Debug.Log(record.i_Level +"_"+record.i_Star +"_"+record.i_HightScore +"_"+ record.i_Target +"_"+ record.i_Unlock);
         }
         
     }
